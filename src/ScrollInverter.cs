@@ -32,8 +32,8 @@ namespace ScrollInverter {
         [HarmonyPatch(typeof(PlayerControllerB))]
         public class PlayerControllerBPatches {
             /// <summary>
-            /// Only the first instruction whose opcode name is exactly "ble.un" is rewritten, so
-            /// the short form "ble.un.s" is never matched. It becomes bge.un.s, which reverses the
+            /// Only the first instruction whose opcode name is exactly "ble.un.s" is rewritten, so
+            /// the long form "ble.un" is never matched. It becomes bge.un.s, which reverses the
             /// scroll comparison. If no match exists, ThrowIfInvalid throws instead of leaving the
             /// method unpatched.
             /// </summary>
@@ -46,7 +46,7 @@ namespace ScrollInverter {
                 return new CodeMatcher(instructions)
                     .SearchForward(instruction =>
                         instruction.opcode.Name ==
-                        OpCodes.Ble_Un.Name) // THE THING YOU CAN EDIT TO INVERT THE SCROLL BY ONE INSTRUCTION
+                        OpCodes.Ble_Un_S.Name) // THE THING YOU CAN EDIT TO INVERT THE SCROLL BY ONE INSTRUCTION
                     .ThrowIfInvalid("Could not find branch instruction")
                     .SetOpcodeAndAdvance(OpCodes.Bge_Un_S) // Edit 1 instruction to invert the scroll
                     .InstructionEnumeration();
